@@ -1,0 +1,17 @@
+using System;
+using System.Reflection;
+
+namespace Framework.Lib
+{
+	public class baDALException:wiseException
+	{
+
+
+		/// <summary>
+		/// Tags the wrapped exception with the method where it was caught.
+		/// </summary>
+		public baDALException(Exception theException, System.Reflection.MethodBase theMethod):base(theException, theMethod)
+		{
+		}
+	}
+}

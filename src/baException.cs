@@ -1,0 +1,18 @@
+using System;
+using System.Reflection;
+
+namespace Framework.Lib
+
+{
+	public class baException:wiseException
+	{
+
+
+		/// <summary>
+		/// Tags the wrapped exception with the method where it was caught.
+		/// </summary>
+		public baException(Exception theException, System.Reflection.MethodBase theMethod):base(theException, theMethod)
+		{
+		}
+	}
+}
