@@ -18,12 +18,10 @@ namespace Framework.Lib
 		{
 			get 
 			{
-				// A state with no stored row throws NullReferenceException on the cast lookup
-				// below.
 				if (Obj == null)
 					return null;
 				else
-					return ((Hashtable)Row[State])[Obj];
+					return ((Hashtable)Row[State])?[Obj];
 			}
 			set 
 			{
