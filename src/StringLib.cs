@@ -8,7 +8,7 @@ namespace Framework.Lib
 		{
 			string[] SeparatedString = SourceStr.Split(';');
 			if (DestArray == null)
-				 DestArray = new object[SeparatedString.Length - 1];
+				 DestArray = new object[SeparatedString[SeparatedString.Length - 1].Length > 0 ? SeparatedString.Length : SeparatedString.Length - 1];
 			for (int i = 0; i < SeparatedString.Length ; i++)
 			{
 				// Empty pieces leave their slot unset, so "a;;b" keeps b at index 2.

@@ -33,6 +33,7 @@ namespace Framework.Lib.Tests
 			string DestStr = StringLib<object>.Array2Str(new object[] { "a", null, "b" });
 			Assert.Equal("a;b;", DestStr);
 			Assert.Equal(new object[] { "a", "b" }, StringLib<object>.Str2Array(null, DestStr));
+			Assert.Equal(new object[] { "a", "b" }, StringLib<object>.Str2Array(null, "a;b"));
 			Assert.Equal(new object[] { new Version(1, 2), new Version(3, 4) }, StringLib<Version>.Str2Array(null, "1.2;3.4;"));
 		}
 
