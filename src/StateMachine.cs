@@ -28,7 +28,7 @@ namespace Framework.Lib
 				if (Obj!=null)
 				{
 					Hashtable Col;
-					if (!(Row[State] != null))
+					if (Row[State] == null)
 					{
 						Col = new Hashtable();
 						Row[State] = Col;
